@@ -46,7 +46,7 @@ public class Questoes
     private List<string[]> opcoesCerebro = new List<string[]>(new[] {
         new [] { "Cerebelo", "Bulbo", "Córtex", "Sinapse" },
         new [] { "Sinapse", "Axônio", "Córtex", "Medula" },
-        new [] { "Axônio", "Sinapse", "Neurônio", "Córtex" },
+        new [] { "Neurônio", "Sinapse", "Axônio", "Córtex" },
         new [] { "Bainha de milenina", "Sinapse", "Retículo nervoso", "Sistema isolante nervoso" }
     });
 

@@ -29,9 +29,9 @@ public class carregaPerguntas : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Questoes is created after rand, but each object seeds its own Random, so the answer slot
-        // and the chosen question are drawn independently.
-        rand = new System.Random();
+        // Questoes' Random may be seeded from the clock in the same tick, so this one takes a seed
+        // of its own, and the answer slot and the chosen question are drawn independently.
+        rand = new System.Random(System.Guid.NewGuid().GetHashCode());
         quest = new Questoes();
 
         configPergunta(coracao);

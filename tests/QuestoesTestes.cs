@@ -20,6 +20,9 @@ public class QuestoesTestes
             string[] opcoes = quest.getOpcoes("rim");
             Assert.Equal(certas[quest.getPergunta("rim")], opcoes[0]);
             Assert.Equal(4, opcoes.Length);
+            // The cell that propagates the nerve impulse is the neuron; the axon is a part of it.
+            if (quest.getPergunta("cerebro") == "Qual o nome da célula especializada na propagação do impulso nervoso?")
+                Assert.Equal("Neurônio", quest.getOpcoes("cerebro")[0]);
         }
     }
 
